@@ -1,0 +1,53 @@
+using Rhino;
+using Rhino.Commands;
+using Rhino.Display;
+using Rhino.Geometry;
+using Rhino.DocObjects;
+using Rhino.PlugIns;
+using Rhino.Collections;
+using Rhino.UI;
+
+namespace LorsaVio
+{
+    /// <summary>
+    /// Opens the settings through the clipper panel.
+    /// </summary>
+    public class CmdSettings : Command
+    {
+        static CmdSettings _instance;
+
+        public CmdSettings()
+        {
+            _instance = this;
+        }
+
+        /// <summary>
+        /// The only instance of the CmdSettings command.
+        /// </summary>
+        public static CmdSettings Instance
+        {
+            get { return _instance; }
+        }
+
+        public override string EnglishName
+        {
+            get { return "ncSettings"; }
+        }
+
+        protected override Result RunCommand(RhinoDoc doc, RunMode mode)
+        {
+            // The panel is null until shown once, so the command shows a message and fails.
+            UserControl1 panelControl = Panels.GetPanel(UserControl1.PanelId) as UserControl1;
+
+            if (panelControl == null)
+            {
+                System.Windows.Forms.MessageBox.Show(new System.Windows.Forms.Form { TopMost = true }, "Clipper panel must be displayed at least once in order to use clipping shortcuts!", "LorsaVio");
+                return Result.Failure;
+            }
+
+            panelControl.clickSettings();
+
+            return Result.Success;
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using Rhino;
+using Rhino.Commands;
+using Rhino.Display;
+using Rhino.Geometry;
+using Rhino.DocObjects;
+using Rhino.PlugIns;
+using Rhino.Collections;
+using Rhino.UI;
+
+namespace LorsaVio
+{
+    /// <summary>
+    /// Switches the clipping planes on or off; its command name is ncToggleEnableCPs, not the class
+    /// name.
+    /// </summary>
+    public class CmdToggleClipPlanes : Command
+    {
+        static CmdToggleClipPlanes _instance;
+
+        public CmdToggleClipPlanes()
+        {
+            _instance = this;
+        }
+
+        /// <summary>
+        /// The only instance of the CmdToggleClipPlanes command.
+        /// </summary>
+        public static CmdToggleClipPlanes Instance
+        {
+            get { return _instance; }
+        }
+
+        public override string EnglishName
+        {
+            get { return "ncToggleEnableCPs"; }
+        }
+
+        protected override Result RunCommand(RhinoDoc doc, RunMode mode)
+        {
+            // The panel is null until shown once, so the command shows a message and fails.
+            UserControl1 panelControl = Panels.GetPanel(UserControl1.PanelId) as UserControl1;
+
+            if (panelControl == null)
+            {
+                System.Windows.Forms.MessageBox.Show(new System.Windows.Forms.Form { TopMost = true }, "Clipper panel must be displayed at least once in order to use clipping shortcuts!", "LorsaVio");
+                return Result.Failure;
+            }
+
+            panelControl.ToggleEnable();
+            return Result.Success;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace LorsaVio
+{
+    public class License
+    {
+        public string UID { get; set; }
+        public int DurationInDays { get; set; }
+        public string Email { get; set; }
+        public DateTime GenerateDate { get; set; }
+        public string Product { get; set; }
+        public string LicBase64 { get; set; }
+        public int ID { get; set; }
+        public bool isActive { get; set; }
+    }
+}
