@@ -46,7 +46,7 @@ namespace LorsaVio
             }
             catch { }
 
-
+            csDbConfig.baseStr = csConfig.Settings.Setting<string>("generalEntitiesNC");
             if (checkLicense())
             {
 

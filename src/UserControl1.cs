@@ -104,7 +104,7 @@ namespace LorsaVio
             cbEnableCP.Checked = true;
 
             cbAft.Checked = false;
-            cbAft.Checked = false;
+            cbPs.Checked = false;
             cbStb.Checked = false;
             cbFwd.Checked = false;
             cbDown.Checked = false;
@@ -189,7 +189,7 @@ namespace LorsaVio
             // Directions are cleared before the planes are rebuilt. ToggleDirectionCbs then
             // refreshes the trackbar range for the new box.
             cbAft.Checked = false;
-            cbAft.Checked = false;
+            cbPs.Checked = false;
             cbStb.Checked = false;
             cbFwd.Checked = false;
             cbDown.Checked = false;
@@ -218,7 +218,7 @@ namespace LorsaVio
             double z11 = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, DIRECTIONS_DOWN, true)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.Z;
             double z22 = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, DIRECTIONS_UP, true)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.Z;
             cbAft.Checked = false;
-            cbAft.Checked = false;
+            cbPs.Checked = false;
             cbStb.Checked = false;
             cbFwd.Checked = false;
             cbDown.Checked = false;
@@ -757,7 +757,7 @@ namespace LorsaVio
             if (!cbEnableCP.Checked) cbEnableCP.Checked = true;
 
             cbAft.Checked = false;
-            cbAft.Checked = false;
+            cbPs.Checked = false;
             cbStb.Checked = false;
             cbFwd.Checked = false;
             cbDown.Checked = false;
@@ -814,7 +814,7 @@ namespace LorsaVio
                 else if (get_rc == GetResult.Object)
                 {
                     cbAft.Checked = false;
-                    cbAft.Checked = false;
+                    cbPs.Checked = false;
                     cbStb.Checked = false;
                     cbFwd.Checked = false;
                     cbDown.Checked = false;

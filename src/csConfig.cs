@@ -12,7 +12,7 @@ namespace LorsaVio
         /// <summary>
         /// Static wrapper around the ConfigurationManager to retrieve any setting in the system configuration file. This orients us to the build version of this configuration file.
         /// </summary>
-        static class Settings
+        internal static class Settings
         {
             public static T Setting<T>(string name)
             {

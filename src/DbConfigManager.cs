@@ -1,0 +1,35 @@
+using System.Data.Common;
+using System.Data.Entity;
+using System.Data.Entity.Core.Common;
+using System.Data.Entity.Infrastructure;
+using System.Data.SQLite;
+using System.Data.SQLite.EF6;
+
+namespace DbConfigManager
+{
+    /// <summary>
+    /// Registers System.Data.SQLite and its EF6 provider services for the local and the shared
+    /// database.
+    /// </summary>
+    public class SQLiteConfiguration : DbConfiguration
+    {
+        public SQLiteConfiguration()
+        {
+            var services = (DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(DbProviderServices));
+            SetProviderFactory("System.Data.SQLite", SQLiteFactory.Instance);
+            SetProviderFactory("System.Data.SQLite.EF6", SQLiteProviderFactory.Instance);
+            SetProviderServices("System.Data.SQLite", services);
+            SetProviderServices("System.Data.SQLite.EF6", services);
+            // The netstandard build of SQLiteConnection gives EF no factory of its own.
+            SetProviderFactoryResolver(new FactoryResolver());
+        }
+
+        class FactoryResolver : IDbProviderFactoryResolver
+        {
+            public DbProviderFactory ResolveProviderFactory(DbConnection connection)
+            {
+                return connection is SQLiteConnection ? SQLiteFactory.Instance : DbProviderFactories.GetFactory(connection);
+            }
+        }
+    }
+}
