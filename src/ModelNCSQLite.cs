@@ -8,7 +8,7 @@ namespace LorsaVio
     public class ModelNCSQLite : DbContext
     {
         public ModelNCSQLite()
-            : base(new System.Data.SQLite.SQLiteConnection($"Data Source={csSQLiteManager.path}\\LorsaVioDatabase\\LorsaVio.sqlite;Persist Security Info=False;"), true)
+            : base(new System.Data.SQLite.SQLiteConnection($"Data Source={System.IO.Path.Combine(csSQLiteManager.path, "LorsaVioDatabase", "LorsaVio.sqlite")};Persist Security Info=False;"), true)
         {
             DbConfiguration.SetConfiguration(new DbConfigManager.SQLiteConfiguration());
         }

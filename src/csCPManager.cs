@@ -46,14 +46,14 @@ namespace ClipperManager
             foreach (var s in SIDES)
             {
                 double position = s.min ? box.Min[s.axis] : box.Max[s.axis];
-                Point3d origin = center;
+                double[] origin = { center.X, center.Y, center.Z };
                 origin[s.axis] = position;
                 double[] normal = new double[3];
                 normal[s.axis] = s.min ? 1 : -1;
 
                 ObjectAttributes attributes = new ObjectAttributes { Mode = ObjectMode.Hidden };
                 attributes.SetUserString(KEY_USERTEXT_CP, s.side);
-                doc.Objects.AddClippingPlane(new Plane(origin, new Vector3d(normal[0], normal[1], normal[2])), size, size, viewports, attributes);
+                doc.Objects.AddClippingPlane(new Plane(new Point3d(origin[0], origin[1], origin[2]), new Vector3d(normal[0], normal[1], normal[2])), size, size, viewports, attributes);
 
                 doc.Strings.SetString("cpp" + s.side, position.ToString(CultureInfo.InvariantCulture));
                 if (setBoundaries)

@@ -32,29 +32,8 @@ namespace Rhino.Geometry
 
         static bool Valid(double d) => d != UnsetValue && !double.IsNaN(d) && !double.IsInfinity(d);
 
-        public double this[int index]
-        {
-            get
-            {
-                switch (index)
-                {
-                    case 0: return X;
-                    case 1: return Y;
-                    case 2: return Z;
-                    default: throw new IndexOutOfRangeException();
-                }
-            }
-            set
-            {
-                switch (index)
-                {
-                    case 0: X = value; break;
-                    case 1: Y = value; break;
-                    case 2: Z = value; break;
-                    default: throw new IndexOutOfRangeException();
-                }
-            }
-        }
+        public double this[int index] =>
+            index == 0 ? X : index == 1 ? Y : index == 2 ? Z : throw new IndexOutOfRangeException();
 
         public void Transform(Transform xform)
         {
