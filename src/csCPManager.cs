@@ -40,8 +40,9 @@ namespace ClipperManager
                 ? doc.Views.GetViewList(true, false).Select(v => v.ActiveViewportID).ToArray()
                 : new Guid[] { doc.Views.ActiveView.ActiveViewportID };
             Point3d center = new Point3d((box.Min.X + box.Max.X) / 2, (box.Min.Y + box.Max.Y) / 2, (box.Min.Z + box.Max.Z) / 2);
-            // A square as wide as the box's diagonal covers any face, however the plane's axes lie.
-            double size = Math.Sqrt(Math.Pow(box.Max.X - box.Min.X, 2) + Math.Pow(box.Max.Y - box.Min.Y, 2) + Math.Pow(box.Max.Z - box.Min.Z, 2));
+            // Each plane spans its own face only, so a box round every object, these planes
+            // included, is the same box (Maximize Boundaries).
+            Vector3d extent = box.Max - box.Min;
 
             foreach (var s in SIDES)
             {
@@ -53,13 +54,18 @@ namespace ClipperManager
 
                 ObjectAttributes attributes = new ObjectAttributes { Mode = ObjectMode.Hidden };
                 attributes.SetUserString(KEY_USERTEXT_CP, s.side);
-                doc.Objects.AddClippingPlane(new Plane(new Point3d(origin[0], origin[1], origin[2]), new Vector3d(normal[0], normal[1], normal[2])), size, size, viewports, attributes);
+                Plane plane = new Plane(new Point3d(origin[0], origin[1], origin[2]), new Vector3d(normal[0], normal[1], normal[2]));
+                doc.Objects.AddClippingPlane(plane, Span(plane.XAxis, extent), Span(plane.YAxis, extent), viewports, attributes);
 
                 doc.Strings.SetString("cpp" + s.side, position.ToString(CultureInfo.InvariantCulture));
                 if (setBoundaries)
                     doc.Strings.SetString("cp" + s.side, (s.min ? Math.Floor(position) : Math.Ceiling(position)).ToString(CultureInfo.InvariantCulture));
             }
         }
+
+        // The box's extent along an axis of a plane on its face; at least 1, as a plane needs a size.
+        private static double Span(Vector3d axis, Vector3d extent) =>
+            Math.Max(1, Math.Abs(axis.X) * extent.X + Math.Abs(axis.Y) * extent.Y + Math.Abs(axis.Z) * extent.Z);
 
         /// <summary>
         /// Rebuilds the planes where the stored positions put them; throws when one is missing or

@@ -114,11 +114,18 @@ namespace LorsaVio.Tests
         public static readonly Action<Form> Cancel = f => f.DialogResult = DialogResult.Cancel;
 
         /// <summary>
-        /// Types into the dialog's text boxes (by control name) and clicks one of its buttons.
+        /// Types into the dialog's text boxes (by control name) and clicks one of its buttons; a
+        /// combo box gets the item shown as the text, a check box is checked by "True".
         /// </summary>
         public static Action<Form> Fill(string button, params (string control, string text)[] texts) => form =>
         {
-            foreach (var t in texts) Control<Control>(form, t.control).Text = t.text;
+            foreach (var t in texts)
+            {
+                Control c = Control<Control>(form, t.control);
+                if (c is ComboBox combo) combo.SelectedIndex = combo.FindStringExact(t.text);
+                else if (c is CheckBox check) check.Checked = bool.Parse(t.text);
+                else c.Text = t.text;
+            }
             Control<Button>(form, button).PerformClick();
         };
 
@@ -129,13 +136,13 @@ namespace LorsaVio.Tests
     /// <summary>
     /// A new document, the settings at their defaults and an empty local database in a folder of
     /// the test's own; then, behind the licence check as a passed load would, the plug-in created,
-    /// its panel registered and its commands registered.
+    /// its panel registered and its commands registered (unless the test loads the plug-in itself).
     /// </summary>
     public abstract class PlugInTest : IDisposable
     {
         protected LorsaVioPlugIn plugIn;
 
-        protected PlugInTest()
+        protected PlugInTest(bool registerCommands = true)
         {
             Ui.Run(() =>
             {
@@ -146,7 +153,7 @@ namespace LorsaVio.Tests
                 csSQLiteManager.DeleteDatabase();
                 plugIn = new LorsaVioPlugIn();
                 Panels.RegisterPanel(plugIn, typeof(UserControl1), "LORSAVIO", Properties.Resources.valvivellcon);
-                PlugIn.RegisterCommands(plugIn);
+                if (registerCommands) PlugIn.RegisterCommands(plugIn);
             });
         }
 

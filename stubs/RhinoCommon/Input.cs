@@ -188,8 +188,9 @@ namespace Rhino.Input.Custom
 
         GetResult? Interpret(string token)
         {
+            // As in Rhino, Enter where nothing is accepted ends the get like Esc.
             if (CommandLine.IsEnter(token))
-                return acceptNothing ? GetResult.Nothing : (GetResult?)null;
+                return acceptNothing ? GetResult.Nothing : GetResult.Cancel;
             CommandLineOption chosen = options.FirstOrDefault(o => CommandLine.IsName(token, o.EnglishName));
             if (chosen != null)
                 return Choose(chosen);
