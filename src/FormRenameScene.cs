@@ -32,14 +32,7 @@ namespace LorsaVio
             long projId = Properties.Settings.Default.projectId;
             using (ModelNCSQLite model = new ModelNCSQLite())
             {
-                Scene scene = model.Scenes.Where(r => r.Name == oldName && r.LocalProjectId == projId).FirstOrDefault();
-                if (scene is null)
-                {
-                    csLogger.showMB("Scene '" + oldName + "' not found!");
-                    this.Close();
-                    return;
-                }
-
+                Scene scene = model.Scenes.Where(r => r.Name == oldName && r.LocalProjectId == projId).First();
                 long sceneId = scene.SceneId;
                 Scene other = model.Scenes.Where(r => r.Name == newName && r.LocalProjectId == projId && r.SceneId != sceneId).FirstOrDefault();
                 if (other != null)
