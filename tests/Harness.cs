@@ -144,6 +144,9 @@ namespace LorsaVio.Tests
 
         protected PlugInTest(bool registerCommands = true)
         {
+            // The local database lives in the home folder: tests/run gives them one of their own.
+            if (!Environment.GetFolderPath(Environment.SpecialFolder.Personal).StartsWith(Path.GetTempPath()))
+                throw new InvalidOperationException("Run the tests with tests/run, which gives them a home folder of their own.");
             Ui.Run(() =>
             {
                 Panels.ClosePanel(UserControl1.PanelId);
