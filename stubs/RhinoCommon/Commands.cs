@@ -39,10 +39,7 @@ namespace Rhino.Commands
     {
         public CommandStyleAttribute(Style styles)
         {
-            Styles = styles;
         }
-
-        public Style Styles { get; }
     }
 
     public class CommandEventArgs : EventArgs

@@ -176,7 +176,6 @@ namespace Rhino.DocObjects
         public bool ReferenceObjects { get; set; } = true;
         public bool IncludeLights { get; set; }
         public bool IncludeGrips { get; set; }
-        public bool DeletedObjects { get; set; }
         public ObjectType ObjectTypeFilter { get; set; } = ObjectType.AnyObject;
 
         internal bool Accepts(RhinoObject obj)

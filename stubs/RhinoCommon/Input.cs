@@ -233,14 +233,12 @@ namespace Rhino.Input.Custom
 
     public class GetPointDrawEventArgs : EventArgs
     {
-        internal GetPointDrawEventArgs(DisplayPipeline display, Point3d currentPoint)
+        internal GetPointDrawEventArgs(DisplayPipeline display)
         {
             Display = display;
-            CurrentPoint = currentPoint;
         }
 
         public DisplayPipeline Display { get; }
-        public Point3d CurrentPoint { get; }
     }
 
     public class GetPoint : GetBaseClass
@@ -252,11 +250,10 @@ namespace Rhino.Input.Custom
 
         internal override string DefaultPrompt => "Point";
 
-        // The current point is the last point this get took (the origin before any): there is no
-        // mouse here.
+        // DynamicDraw is raised once as the get waits: there is no mouse here.
         public GetResult Get()
         {
-            DynamicDraw?.Invoke(this, new GetPointDrawEventArgs(new DisplayPipeline(), point));
+            DynamicDraw?.Invoke(this, new GetPointDrawEventArgs(new DisplayPipeline()));
             return Ask();
         }
 
