@@ -34,7 +34,8 @@ namespace Rhino.PlugIns
         // Stand-in only, what Rhino does to load a plug-in: load the assembly, create its one
         // PlugIn class and call OnLoad. When that succeeds the assembly's commands are
         // registered; otherwise none are. An assembly that cannot be found or loaded, or that has
-        // not exactly one PlugIn class, gives ErrorShowDialog.
+        // not exactly one PlugIn class, gives ErrorShowDialog. As in Rhino, the plug-in's
+        // dependencies are found in its own folder by name, whatever version is asked for.
         public static LoadReturnCode LoadPlugIn(string dllPath, out string errorMessage)
         {
             errorMessage = "";
@@ -43,6 +44,12 @@ namespace Rhino.PlugIns
                 errorMessage = "Unable to find " + dllPath;
                 return LoadReturnCode.ErrorShowDialog;
             }
+            string folder = Path.GetDirectoryName(Path.GetFullPath(dllPath));
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, args) =>
+            {
+                string path = Path.Combine(folder, new AssemblyName(args.Name).Name + ".dll");
+                return File.Exists(path) ? Assembly.LoadFrom(path) : null;
+            };
             PlugIn plugIn;
             try
             {
