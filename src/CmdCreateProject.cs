@@ -43,6 +43,7 @@ namespace LorsaVio
             formCreateProject.TopMost = true;
             formCreateProject.BringToFront();
             formCreateProject.ShowDialog();
+            formCreateProject.Dispose();
             return Result.Success;
         }
     }

@@ -43,18 +43,20 @@ namespace LorsaVio
 
             if (panelControl == null)
             {
-                System.Windows.Forms.MessageBox.Show(new System.Windows.Forms.Form { TopMost = true }, "Clipper panel must be displayed at least once in order to use clipping shortcuts!", "LorsaVio");
+                using (var owner = new System.Windows.Forms.Form { TopMost = true })
+                    System.Windows.Forms.MessageBox.Show(owner, "Clipper panel must be displayed at least once in order to use clipping shortcuts!", "LorsaVio");
                 return Result.Failure;
             }
 
-            string input = Properties.Settings.Default.IncDecAmount.ToString();
+            int input = Properties.Settings.Default.IncDecAmount;
 
             // The prompt starts with the saved amount, so pressing Enter keeps the previous step.
-            RhinoGet.GetString("Please enter amount", true, ref input);
-
-            // Convert.ToInt32 throws on text that is not a whole number, such as "2.5", before
+            // Text that is not a whole number, such as "2.5", is asked again; Esc cancels before
             // anything is saved or moved.
-            Properties.Settings.Default.IncDecAmount = Convert.ToInt32(input);
+            if (RhinoGet.GetInteger("Please enter amount", true, ref input) != Result.Success)
+                return Result.Cancel;
+
+            Properties.Settings.Default.IncDecAmount = input;
 
             // The amount is saved before the panel moves, so the new step holds for later calls
             // and for the panel buttons.

@@ -52,18 +52,20 @@ namespace LorsaVio
 
             if (panelControl == null)
             {
-                System.Windows.Forms.MessageBox.Show(new System.Windows.Forms.Form { TopMost = true }, "Clipper panel must be displayed at least once in order to use clipping shortcuts!", "LorsaVio");
+                using (var owner = new System.Windows.Forms.Form { TopMost = true })
+                    System.Windows.Forms.MessageBox.Show(owner, "Clipper panel must be displayed at least once in order to use clipping shortcuts!", "LorsaVio");
                 return Result.Failure;
             }
 
-            var input = Properties.Settings.Default.IncDecAmount.ToString();
+            var input = Properties.Settings.Default.IncDecAmount;
 
             if (!fromButton)
             {
-                RhinoGet.GetString("Please enter amount", true, ref input);
-                // Convert.ToInt32 throws on non-integer text, which ends the call before the box
+                // Non-integer text is asked again; Esc cancels, which ends the call before the box
                 // changes.
-                Properties.Settings.Default.IncDecAmount = Convert.ToInt32(input);
+                if (RhinoGet.GetInteger("Please enter amount", true, ref input) != Result.Success)
+                    return Result.Cancel;
+                Properties.Settings.Default.IncDecAmount = input;
                 Properties.Settings.Default.Save();
             }
             panelControl.DeflateBox();

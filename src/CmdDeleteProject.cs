@@ -41,6 +41,7 @@ namespace LorsaVio
             formDeleteProject.TopMost = true;
             formDeleteProject.BringToFront();
             formDeleteProject.ShowDialog();
+            formDeleteProject.Dispose();
             return Result.Success;
         }
     }

@@ -43,16 +43,19 @@ namespace LorsaVio
 
             if (panelControl == null)
             {
-                System.Windows.Forms.MessageBox.Show(new System.Windows.Forms.Form { TopMost = true }, "Clipper panel must be displayed at least once in order to use clipping shortcuts!", "LorsaVio");
+                using (var owner = new System.Windows.Forms.Form { TopMost = true })
+                    System.Windows.Forms.MessageBox.Show(owner, "Clipper panel must be displayed at least once in order to use clipping shortcuts!", "LorsaVio");
                 return Result.Failure;
             }
-            string input = Properties.Settings.Default.IncDecAmount.ToString();
+            int input = Properties.Settings.Default.IncDecAmount;
 
-            // The prompt starts with the saved amount, so pressing Enter keeps it.
-            RhinoGet.GetString("Please enter amount", true, ref input);
+            // The prompt starts with the saved amount, so pressing Enter keeps it. It asks again
+            // until a whole number is typed; Esc cancels before the setting is saved or the
+            // position moves.
+            if (RhinoGet.GetInteger("Please enter amount", true, ref input) != Result.Success)
+                return Result.Cancel;
 
-            // Non-integer text throws here, before the setting is saved or the position moves.
-            Properties.Settings.Default.IncDecAmount = Convert.ToInt32(input);
+            Properties.Settings.Default.IncDecAmount = input;
 
             Properties.Settings.Default.Save();
 

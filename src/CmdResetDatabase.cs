@@ -36,7 +36,9 @@ namespace LorsaVio
 
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
-            System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show(new System.Windows.Forms.Form { TopMost = true }, "All projects and related scenes will be deleted. Are you sure?", "LorsaVio", System.Windows.Forms.MessageBoxButtons.YesNo);
+            System.Windows.Forms.DialogResult dr;
+            using (var owner = new System.Windows.Forms.Form { TopMost = true })
+                dr = System.Windows.Forms.MessageBox.Show(owner, "All projects and related scenes will be deleted. Are you sure?", "LorsaVio", System.Windows.Forms.MessageBoxButtons.YesNo);
 
             if(dr == System.Windows.Forms.DialogResult.Yes)
             {

@@ -42,7 +42,8 @@ namespace LorsaVio
 
             if (panelControl == null)
             {
-                System.Windows.Forms.MessageBox.Show(new System.Windows.Forms.Form { TopMost = true }, "Clipper panel must be displayed at least once in order to use clipping shortcuts!", "LorsaVio");
+                using (var owner = new System.Windows.Forms.Form { TopMost = true })
+                    System.Windows.Forms.MessageBox.Show(owner, "Clipper panel must be displayed at least once in order to use clipping shortcuts!", "LorsaVio");
                 return Result.Failure;
             }
 

@@ -65,7 +65,7 @@ namespace LorsaVio
             }
         }
 
-        Rhino.RhinoDoc doc = Rhino.RhinoDoc.ActiveDoc;
+        Rhino.RhinoDoc doc => Rhino.RhinoDoc.ActiveDoc;
         Rhino.DocObjects.ObjectEnumeratorSettings object_enumerator_settings = new Rhino.DocObjects.ObjectEnumeratorSettings() {
             IncludeLights = false,
             IncludeGrips = false,
@@ -76,7 +76,8 @@ namespace LorsaVio
         private CheckBox[] arrCB;
         /// <summary>
         /// The panel subscribes to Rhino's static command events and registers itself with the
-        /// plugin instance. The plugin keeps that reference until the control is disposed.
+        /// plugin instance. The plugin keeps that reference, and the events theirs, until the
+        /// control is disposed.
         /// </summary>
         public UserControl1()
         {
@@ -113,6 +114,8 @@ namespace LorsaVio
 
         void SampleCsPanelUserControl_Disposed(object sender, EventArgs e)
         {
+            Rhino.Commands.Command.BeginCommand -= beginmi;
+            Rhino.Commands.Command.EndCommand -= endcom;
             LorsaVioPlugIn.Instance.UserControl = null;
         }
 
@@ -750,7 +753,8 @@ namespace LorsaVio
 
         /// <summary>
         /// Enabling first makes sure the planes exist before they are resized. The new box is the
-        /// union of every object, including reference, locked and hidden ones.
+        /// union of every object, including reference, locked and hidden ones, but for the box's
+        /// own planes.
         /// </summary>
         internal void btnResizeCP_Click(object sender, EventArgs e)
         {
@@ -775,6 +779,7 @@ namespace LorsaVio
             BoundingBox box = BoundingBox.Empty;
             foreach (RhinoObject rhinoObject in objects)
             {
+                if (!string.IsNullOrWhiteSpace(rhinoObject.Attributes.GetUserString(KEY_USERTEXT_CP))) continue;
                 box.Union(rhinoObject.Geometry.GetBoundingBox(true));
             }
 
@@ -913,12 +918,16 @@ namespace LorsaVio
                 settings.ObjectTypeFilter = Rhino.DocObjects.ObjectType.ClipPlane;
                 RhinoObject[] objects = doc.Objects.FindByFilter(settings);
                 // Clipping planes without a CP user string are deleted too. The user is asked
-                // first, and declining throws to stop the handler before anything is deleted.
+                // first, and declining checks the box again before anything is deleted, which
+                // stores the enabled state once more.
                 if (objects.Any(r => string.IsNullOrWhiteSpace(r.Attributes.GetUserString(KEY_USERTEXT_CP))))
                 {
                     var result2 = csLogger.ask("Previously created clipping planes will be deleted! Do you want to continue?");
                     if (result2 != DialogResult.Yes)
-                        throw new Exception();
+                    {
+                        cbEnableCP.Checked = true;
+                        return;
+                    }
                 }
 
                 foreach (ClippingPlaneObject surface in objects)
@@ -1387,6 +1396,9 @@ namespace LorsaVio
                 g.DrawLine(borderPen, new System.Drawing.Point(rect.X, rect.Y), new System.Drawing.Point(rect.X + box.Padding.Left, rect.Y));
                 //Top2
                 g.DrawLine(borderPen, new System.Drawing.Point(rect.X + box.Padding.Left + (int)strSize.Width, rect.Y), new System.Drawing.Point(rect.X + rect.Width, rect.Y));
+                borderPen.Dispose();
+                borderBrush.Dispose();
+                textBrush.Dispose();
             }
         }
 

@@ -24,12 +24,14 @@ namespace LorsaVio
 
         public static void showMB(string msg)
         {
-            MessageBox.Show(new Form { TopMost = true, Icon = Properties.Resources.valvivellcon, StartPosition = FormStartPosition.CenterScreen }, msg, "LorsaVio");
+            using (Form owner = new Form { TopMost = true, Icon = Properties.Resources.valvivellcon, StartPosition = FormStartPosition.CenterScreen })
+                MessageBox.Show(owner, msg, "LorsaVio");
         }
 
         internal static DialogResult ask(string question)
         {
-            return MessageBox.Show(new Form { TopMost = true, StartPosition = FormStartPosition.CenterScreen }, question, "ValvivelSteeler", MessageBoxButtons.YesNo);
+            using (Form owner = new Form { TopMost = true, StartPosition = FormStartPosition.CenterScreen })
+                return MessageBox.Show(owner, question, "ValvivelSteeler", MessageBoxButtons.YesNo);
         }
     }
 }

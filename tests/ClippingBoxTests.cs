@@ -101,14 +101,17 @@ namespace LorsaVio.Tests
                 Assert.True(Get<CheckBox>(panel, "cbEnableCP").Checked);
                 Assert.Equal(new double[] { 0, 650, 0, 500, 0, 300 }, Box());
 
-                // Another clipping plane: declining keeps every plane, accepting deletes them all.
+                // Another clipping plane: declining keeps every plane and the box enabled,
+                // accepting deletes them all.
                 Doc.Objects.AddClippingPlane(new Rhino.Geometry.Plane(new Point3d(), new Vector3d(0, 0, 1)), 10, 10,
                     new[] { Doc.Views.ActiveView.ActiveViewportID }, null);
                 using (var answers = new Answers(Answers.No, Answers.Yes))
                 {
                     RhinoApp.RunScript("ncToggleEnableCPs", false);
                     Assert.Equal(7, Doc.Objects.OfType<ClippingPlaneObject>().Count());
-                    RhinoApp.RunScript("ncToggleEnableCPs ncToggleEnableCPs", false);
+                    Assert.True(Get<CheckBox>(panel, "cbEnableCP").Checked);
+                    Assert.Equal("True", Doc.Strings.GetValue("cpState"));
+                    RhinoApp.RunScript("ncToggleEnableCPs", false);
                     Assert.Empty(Doc.Objects.OfType<ClippingPlaneObject>());
                     Assert.Equal(2, answers.Messages.Count);
                     Assert.All(answers.Messages, m => Assert.StartsWith("Previously created clipping planes will be deleted!", m));
@@ -133,6 +136,8 @@ namespace LorsaVio.Tests
                 Check(panel, "cbAft");
                 Assert.Equal((0, 1000), (bar.Minimum, bar.Maximum));
 
+                // The box's own planes, inflated past every object, are no object to fit.
+                Click(panel, "btnInflateBox");
                 AddBox(-50, 100, 100, 200, 600, 200);
                 RhinoApp.RunScript("ncMaximizeBoundaries", false);
                 Assert.Equal(new double[] { -50, 1000, 0, 600, 0, 300 }, Box());
@@ -170,9 +175,8 @@ namespace LorsaVio.Tests
                 Click(panel, "btnDeflateBox");
                 Assert.Equal(new double[] { 0, 1000, 0, 500, 0, 300 }, Box());
 
-                RhinoApp.RunScript("ncInflateBox 2.5", false);
-                Assert.Equal(new double[] { 0, 1000, 0, 500, 0, 300 }, Box());
-                RhinoApp.RunScript("ncInflateBox 20", false);
+                // An amount that is not a whole number is asked again.
+                RhinoApp.RunScript("ncInflateBox 2.5 20", false);
                 Assert.Equal(new double[] { -20, 1020, -20, 520, -20, 320 }, Box());
                 Properties.Settings.Default.Reload();
                 Assert.Equal(20, Properties.Settings.Default.IncDecAmount);
@@ -180,6 +184,13 @@ namespace LorsaVio.Tests
                 Assert.Equal(new double[] { 0, 1000, 0, 500, 0, 300 }, Box());
                 RhinoApp.RunScript("ncDeflateBox 5", false);
                 Assert.Equal(new double[] { 5, 995, 5, 495, 5, 295 }, Box());
+
+                // In a new document the panel works on that document's box.
+                RhinoDoc.Create(null);
+                AddBox(0, 0, 0, 100, 100, 100);
+                RhinoApp.RunScript("ncMaximizeBoundaries", false);
+                Click(panel, "btnInflateBox");
+                Assert.Equal(new double[] { -5, 105, -5, 105, -5, 105 }, Box());
             });
         }
 
@@ -201,7 +212,7 @@ namespace LorsaVio.Tests
                 Click(panel, "btnSubtract");
                 Click(panel, "btnSubtract");
                 Assert.Equal(640, Position("x22"));
-                RhinoApp.RunScript("ncIncreasePosition 25", false);
+                RhinoApp.RunScript("ncIncreasePosition 2.5 25", false);
                 Assert.Equal(665, Position("x22"));
                 RhinoApp.RunScript("ncDecreasePosition _Enter", false);
                 Assert.Equal(640, Position("x22"));
