@@ -251,7 +251,7 @@ namespace LorsaVio
             this.tbCPPosition.Size = new System.Drawing.Size(86, 20);
             this.tbCPPosition.TabIndex = 28;
             this.tbCPPosition.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbCPPosition_KeyDown);
-            this.tbCPPosition.Leave += new System.EventHandler(this.tbSlice_leave);
+            this.tbCPPosition.Leave += new System.EventHandler(this.tbCPPosition_Leave);
             // 
             // btnAdd
             // 

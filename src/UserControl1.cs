@@ -83,15 +83,14 @@ namespace LorsaVio
         {
             InitializeComponent();
 
-            System.Drawing.Icon myIcon = LorsaVio.Properties.Resources.valvivellcon;
-
-            // beginmi and endcom track whether a Rhino command is running in onCommandRunning.
-            Rhino.Commands.Command.BeginCommand += new EventHandler<CommandEventArgs>(beginmi);
-            Rhino.Commands.Command.EndCommand += new EventHandler<CommandEventArgs>(endcom);
+            // OnBeginCommand and OnEndCommand track whether a Rhino command is running in
+            // onCommandRunning.
+            Rhino.Commands.Command.BeginCommand += OnBeginCommand;
+            Rhino.Commands.Command.EndCommand += OnEndCommand;
 
             // very important - need a reference to this panel for life time management
             LorsaVioPlugIn.Instance.UserControl = this;
-            this.Disposed += SampleCsPanelUserControl_Disposed;
+            this.Disposed += UserControl1_Disposed;
         }
 
         /// <summary>
@@ -112,10 +111,10 @@ namespace LorsaVio
             cbUp.Checked = false;
         }
 
-        void SampleCsPanelUserControl_Disposed(object sender, EventArgs e)
+        void UserControl1_Disposed(object sender, EventArgs e)
         {
-            Rhino.Commands.Command.BeginCommand -= beginmi;
-            Rhino.Commands.Command.EndCommand -= endcom;
+            Rhino.Commands.Command.BeginCommand -= OnBeginCommand;
+            Rhino.Commands.Command.EndCommand -= OnEndCommand;
             LorsaVioPlugIn.Instance.UserControl = null;
         }
 
@@ -339,8 +338,7 @@ namespace LorsaVio
                 }
                 catch (Exception)
                 {
-                    bool fixedOffset = fixPositionOffsets();
-                    if (!fixedOffset)
+                    if (!fixPositionOffsets())
                         csLogger.showMB("Please check value! { Trackbar minimum:" + trbCP.Minimum.ToString() + " - maximum:" + trbCP.Maximum.ToString() + " }");
                 }
             }
@@ -458,16 +456,16 @@ namespace LorsaVio
             {
                 BoundingBox boundingBox = result[0].Geometry.GetBoundingBox(true);
 
-                int trb_value;
+                int trb_Minimum_value;
                 int trb_Maximum_value;
-                bool tryVal = int.TryParse(doc.Strings.GetValue(row_bbx_min), out trb_value);
+                bool tryVal = int.TryParse(doc.Strings.GetValue(row_bbx_min), out trb_Minimum_value);
                 tryVal = int.TryParse(doc.Strings.GetValue(row_bbx_max), out trb_Maximum_value) && tryVal;
 
                 if (!tryVal)
                     return;
                 // SetRange happens before Value is assigned, so the clamped value below always
                 // falls inside the new range.
-                trbCP.SetRange(trb_value, trb_Maximum_value);
+                trbCP.SetRange(trb_Minimum_value, trb_Maximum_value);
 
                 Point3d[] corners = boundingBox.GetCorners();
                 Point3d pt = corners[point_index];
@@ -475,9 +473,9 @@ namespace LorsaVio
                 // Assigning Value raises ValueChanged and runs TrackbarChange, so setting up the
                 // trackbar can also move the plane.
                 if (pt[axis_index] < trbCP.Minimum)
-                    trbCP.Value = Convert.ToInt32(trbCP.Minimum);
+                    trbCP.Value = trbCP.Minimum;
                 else if (pt[axis_index] > trbCP.Maximum)
-                    trbCP.Value = Convert.ToInt32(trbCP.Maximum);
+                    trbCP.Value = trbCP.Maximum;
                 else
                     trbCP.Value = GetBBoxValue(boundingBox, direction);
             }
@@ -546,7 +544,7 @@ namespace LorsaVio
 
                 int point_index = 0;
                 int axis_index = 0;
-                bool value_bigger;
+                bool keepsSlice;
                 Vector3d vector = new Vector3d();
                 Vector3d x = new Vector3d(1, 0, 0);
                 Vector3d y = new Vector3d(0, 1, 0);
@@ -607,32 +605,31 @@ namespace LorsaVio
                         axis_index = 2;
                         break;
                 }
-                // directionCornerX is the opposite plane's coordinate on the axis, and
-                // directionCornerY is the selected plane's current coordinate. The names do not
-                // refer to the X and Y axes.
-                double directionCornerX = 0, directionCornerY = 0;
+                // oppositePosition is the opposite plane's coordinate on the axis, and
+                // currentPosition is the selected plane's current coordinate.
+                double oppositePosition = 0, currentPosition = 0;
                 if (directions[0].Contains("x"))
                 {
-                    directionCornerX = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, directions[1], true, true, true, object_enumerator_settings)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.X;
-                    directionCornerY = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, directions[0], true, true, true, object_enumerator_settings)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.X;
+                    oppositePosition = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, directions[1], true, true, true, object_enumerator_settings)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.X;
+                    currentPosition = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, directions[0], true, true, true, object_enumerator_settings)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.X;
                 }
                 else if (directions[0].Contains("y"))
                 {
-                    directionCornerX = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, directions[1], true, true, true, object_enumerator_settings)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.Y;
-                    directionCornerY = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, directions[0], true, true, true, object_enumerator_settings)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.Y;
+                    oppositePosition = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, directions[1], true, true, true, object_enumerator_settings)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.Y;
+                    currentPosition = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, directions[0], true, true, true, object_enumerator_settings)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.Y;
                 }
                 else
                 {
-                    directionCornerX = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, directions[1], true, true, true, object_enumerator_settings)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.Z;
-                    directionCornerY = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, directions[0], true, true, true, object_enumerator_settings)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.Z;
+                    oppositePosition = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, directions[1], true, true, true, object_enumerator_settings)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.Z;
+                    currentPosition = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, directions[0], true, true, true, object_enumerator_settings)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.Z;
                 }
                 RhinoObject[] result = doc.Objects.FindByUserString(KEY_USERTEXT_CP, directions[0], true, true, true, object_enumerator_settings);
                 // Worked example with slice 200: if the opposite plane is at 1000 and this one at
                 // 0, a target of 700 passes (1000 > 900) and 900 fails. If the opposite plane is
                 // at 0 and this one at 1000, a target of 300 passes (200 < 300).
-                value_bigger = (directionCornerX - directionCornerY > 0) ? (directionCornerX > trbCP.Value + slice) : (slice + directionCornerX < trbCP.Value);
+                keepsSlice = (oppositePosition - currentPosition > 0) ? (oppositePosition > trbCP.Value + slice) : (slice + oppositePosition < trbCP.Value);
 
-                if (value_bigger)
+                if (keepsSlice)
                 {
                     // The attribute-modify handler is detached while the plane's mode is toggled,
                     // so the unhide and rehide steps here do not trigger it. It is reattached only
@@ -642,7 +639,7 @@ namespace LorsaVio
 
                     // The plane is moved by the difference only. For example, a plane at 200 with
                     // a target of 500 on X is translated by (300, 0, 0).
-                    Vector3d v = vector * (trbCP.Value - directionCornerY);
+                    Vector3d v = vector * (trbCP.Value - currentPosition);
                     tbCPPosition.Text = trbCP.Value.ToString();
                     result[0].Geometry.Translate(v);
 
@@ -661,7 +658,7 @@ namespace LorsaVio
                 {
                     // A rejected move puts the trackbar back on the plane's current position. That
                     // assignment runs TrackbarChange again, and the plane stays where it is.
-                    SetTrackBarValue(Convert.ToInt32(directionCornerY));
+                    SetTrackBarValue(Convert.ToInt32(currentPosition));
                 }
             }
         }
@@ -670,48 +667,48 @@ namespace LorsaVio
         /// This only clamps and writes the text box. The caller applies it to the trackbar through
         /// tbCPPosition_LostFocus.
         /// </summary>
-        private void SetTbCPpositionValue(long ff)
+        private void SetTbCPpositionValue(long value)
         {
-            long vl = ff;
-            if (ff > trbCP.Maximum || ff < trbCP.Minimum)
+            long clamped = value;
+            if (value > trbCP.Maximum || value < trbCP.Minimum)
             {
-                if (ff > trbCP.Maximum)
+                if (value > trbCP.Maximum)
                 {
-                    vl = trbCP.Maximum;
-                    csLogger.devLog(ff.ToString() + " value is larger than maximum value(" + trbCP.Maximum.ToString() + "), value decreased to maximum!");
+                    clamped = trbCP.Maximum;
+                    csLogger.devLog(value.ToString() + " value is larger than maximum value(" + trbCP.Maximum.ToString() + "), value decreased to maximum!");
                 }
-                else if (ff < trbCP.Minimum)
+                else if (value < trbCP.Minimum)
                 {
-                    vl = trbCP.Minimum;
-                    csLogger.devLog(ff.ToString() + " value is smaller than minimum value(" + trbCP.Minimum.ToString() + "), value increased to minimum!");
+                    clamped = trbCP.Minimum;
+                    csLogger.devLog(value.ToString() + " value is smaller than minimum value(" + trbCP.Minimum.ToString() + "), value increased to minimum!");
                 }
             }
 
-            tbCPPosition.Text = vl.ToString();
+            tbCPPosition.Text = clamped.ToString();
         }
 
         /// <summary>
         /// Clamping first keeps TrackBar.Value from throwing. The assignment then moves the plane
         /// through ValueChanged.
         /// </summary>
-        private void SetTrackBarValue(int ff)
+        private void SetTrackBarValue(int value)
         {
-            int vl = ff;
-            if (ff > trbCP.Maximum || ff < trbCP.Minimum)
+            int clamped = value;
+            if (value > trbCP.Maximum || value < trbCP.Minimum)
             {
-                if (ff > trbCP.Maximum)
+                if (value > trbCP.Maximum)
                 {
-                    vl = Convert.ToInt32(trbCP.Maximum);
-                    csLogger.devLog(ff.ToString() + " value is larger than maximum value(" + trbCP.Maximum.ToString() + "), value decreased to maximum!");
+                    clamped = trbCP.Maximum;
+                    csLogger.devLog(value.ToString() + " value is larger than maximum value(" + trbCP.Maximum.ToString() + "), value decreased to maximum!");
                 }
-                else if (ff < trbCP.Minimum)
+                else if (value < trbCP.Minimum)
                 {
-                    vl = Convert.ToInt32(trbCP.Minimum);
-                    csLogger.devLog(ff.ToString() + " value is smaller than minimum value(" + trbCP.Minimum.ToString() + "), value increased to minimum!");
+                    clamped = trbCP.Minimum;
+                    csLogger.devLog(value.ToString() + " value is smaller than minimum value(" + trbCP.Minimum.ToString() + "), value increased to minimum!");
                 }
             }
 
-            trbCP.Value = vl;
+            trbCP.Value = clamped;
         }
 
         /// <summary>
@@ -767,8 +764,6 @@ namespace LorsaVio
             cbDown.Checked = false;
             cbUp.Checked = false;
 
-            RhinoDoc doc = RhinoDoc.ActiveDoc;
-
             ObjectEnumeratorSettings settings = new ObjectEnumeratorSettings();
             settings.ReferenceObjects = true;
             settings.ObjectTypeFilter = ObjectType.AnyObject;
@@ -796,7 +791,6 @@ namespace LorsaVio
         internal void ResizeToObjects()
         {
             if (!cbEnableCP.Checked) cbEnableCP.Checked = true;
-            RhinoDoc doc = Rhino.RhinoDoc.ActiveDoc;
             int offset = Properties.Settings.Default.resizeOffset;
             while (true)
             {
@@ -834,7 +828,7 @@ namespace LorsaVio
                         bb.Union(objref.Geometry().GetBoundingBox(true));
 
 
-                    bb.Inflate(Convert.ToDouble(offset));
+                    bb.Inflate(offset);
 
                     csCPManager.SetClipPlanes(bb, false, Properties.Settings.Default.applyToAllViews);
                     ToggleDirectionCbs();
@@ -845,7 +839,7 @@ namespace LorsaVio
             }
         }
 
-        private void tbSlice_leave(object sender, EventArgs e)
+        private void tbCPPosition_Leave(object sender, EventArgs e)
         {
         }
         /// <summary>
@@ -858,7 +852,7 @@ namespace LorsaVio
             {
                 // The typed text is saved first because re-checking the direction rewrites the
                 // position box with the trackbar value.
-                string newKeyTOKeep = tbCPPosition.Text;
+                string typedText = tbCPPosition.Text;
                 cbEnableCP.Checked = false;
                 cbEnableCP.Checked = true;
 
@@ -892,7 +886,7 @@ namespace LorsaVio
                     cbPs.Checked = false;
                     cbPs.Checked = true;
                 }
-                tbCPPosition.Text = newKeyTOKeep;
+                tbCPPosition.Text = typedText;
                 tbCPPosition_LostFocus(null, null);
                 return true;
             }
@@ -905,7 +899,6 @@ namespace LorsaVio
         /// </summary>
         private void cbEnableCP_CheckedChanged(object sender, EventArgs e)
         {
-            RhinoDoc doc = RhinoDoc.ActiveDoc;
             doc.Strings.SetString("cpState", cbEnableCP.Checked.ToString());
 
             if (!cbEnableCP.Checked)
@@ -922,8 +915,7 @@ namespace LorsaVio
                 // stores the enabled state once more.
                 if (objects.Any(r => string.IsNullOrWhiteSpace(r.Attributes.GetUserString(KEY_USERTEXT_CP))))
                 {
-                    var result2 = csLogger.ask("Previously created clipping planes will be deleted! Do you want to continue?");
-                    if (result2 != DialogResult.Yes)
+                    if (csLogger.ask("Previously created clipping planes will be deleted! Do you want to continue?") != DialogResult.Yes)
                     {
                         cbEnableCP.Checked = true;
                         return;
@@ -978,12 +970,12 @@ namespace LorsaVio
             }
         }
 
-        public void beginmi(object sender, CommandEventArgs commasave)
+        public void OnBeginCommand(object sender, CommandEventArgs e)
         {
             onCommandRunning = true;
         }
 
-        public void endcom(object sender, CommandEventArgs commasave)
+        public void OnEndCommand(object sender, CommandEventArgs e)
         {
             onCommandRunning = false;
         }
@@ -1063,21 +1055,21 @@ namespace LorsaVio
             {
                 int selecteddir = GetOptionIndex();
 
-                GetPoint getResult = new GetPoint();
-                getResult.SetCommandPrompt("Select Point");
+                GetPoint getPoint = new GetPoint();
+                getPoint.SetCommandPrompt("Select Point");
                 // The list order must match the numbers from GetOptionIndex and the switch below.
                 // The index passed in is zero-based, while GetOptionIndex starts at 1.
-                getResult.AddOptionList("Direction", new List<string> { Properties.Settings.Default.xNegName, Properties.Settings.Default.xPosName, Properties.Settings.Default.yNegName, Properties.Settings.Default.yPosName, Properties.Settings.Default.zNegName, Properties.Settings.Default.zPosName
+                getPoint.AddOptionList("Direction", new List<string> { Properties.Settings.Default.xNegName, Properties.Settings.Default.xPosName, Properties.Settings.Default.yNegName, Properties.Settings.Default.yPosName, Properties.Settings.Default.zNegName, Properties.Settings.Default.zPosName
                 }, selecteddir - 1);
 
 
-                GetResult dirResult = getResult.Get();
-                if (getResult.CommandResult() != Result.Success)
+                GetResult result = getPoint.Get();
+                if (getPoint.CommandResult() != Result.Success)
                     return;
 
-                if (dirResult == GetResult.Option)
+                if (result == GetResult.Option)
                 {
-                    switch (getResult.Option().CurrentListOptionIndex + 1)
+                    switch (getPoint.Option().CurrentListOptionIndex + 1)
                     {
                         case 1:
                             cbAft.Checked = true;
@@ -1102,7 +1094,7 @@ namespace LorsaVio
                     }
                     continue;
                 }
-                else if (dirResult == GetResult.Point)
+                else if (result == GetResult.Point)
                 {
                     if (tbCPPosition.ReadOnly)
                     {
@@ -1111,7 +1103,7 @@ namespace LorsaVio
                     }
                     else
                     {
-                        Point3d pt = getResult.Point();
+                        Point3d pt = getPoint.Point();
 
                         if (cbAft.Checked || cbFwd.Checked)
                         {
@@ -1219,8 +1211,8 @@ namespace LorsaVio
                 };
                 // Scene names must be unique within a project. A duplicate is reported and nothing
                 // is saved.
-                Scene fr = model.Scenes.Where(r => r.Name == scene.Name & r.LocalProjectId == Properties.Settings.Default.projectId).FirstOrDefault();
-                if (fr != null)
+                Scene existing = model.Scenes.Where(r => r.Name == scene.Name & r.LocalProjectId == Properties.Settings.Default.projectId).FirstOrDefault();
+                if (existing != null)
                 {
                     csLogger.showMB("Scene with name '" + scene.Name + "' already exists!");
                     return;
@@ -1239,13 +1231,13 @@ namespace LorsaVio
                 csLogger.showMB("Please select a scene!");
                 return;
             }
-            long recID = Convert.ToInt64(lvScenes.SelectedItems[0].SubItems[2].Text);
+            long sceneId = Convert.ToInt64(lvScenes.SelectedItems[0].SubItems[2].Text);
 
             using (ModelNCSQLite model = new ModelNCSQLite())
             {
-                Scene fr = model.Scenes.Where(r => r.SceneId == recID).FirstOrDefault();
+                Scene scene = model.Scenes.Where(r => r.SceneId == sceneId).FirstOrDefault();
 
-                model.Scenes.Remove(fr);
+                model.Scenes.Remove(scene);
                 model.SaveChanges();
             }
 
@@ -1413,7 +1405,7 @@ namespace LorsaVio
                 csLogger.showMB("Please select a scene!");
                 return;
             }
-            long recID = Convert.ToInt64(lvScenes.SelectedItems[0].SubItems[2].Text);
+            long sceneId = Convert.ToInt64(lvScenes.SelectedItems[0].SubItems[2].Text);
 
             double x1 = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, DIRECTIONS_AFT, true)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.X;
             double x2 = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, DIRECTIONS_FWD, true)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.X;
@@ -1423,14 +1415,14 @@ namespace LorsaVio
             double z2 = (doc.Objects.FindByUserString(KEY_USERTEXT_CP, DIRECTIONS_UP, true)[0] as ClippingPlaneObject).ClippingPlaneGeometry.Plane.Origin.Z;
             using (ModelNCSQLite model = new ModelNCSQLite())
             {
-                Scene fr = model.Scenes.Where(r => r.SceneId == recID).FirstOrDefault();
+                Scene scene = model.Scenes.Where(r => r.SceneId == sceneId).FirstOrDefault();
 
-                fr.x1 = x1;
-                fr.x2 = x2;
-                fr.y1 = y1;
-                fr.y2 = y2;
-                fr.z1 = z1;
-                fr.z2 = z2;
+                scene.x1 = x1;
+                scene.x2 = x2;
+                scene.y1 = y1;
+                scene.y2 = y2;
+                scene.z1 = z1;
+                scene.z2 = z2;
 
                 model.SaveChanges();
             }
