@@ -24,16 +24,16 @@ namespace LorsaVio
         {
             // pt is an instance field, so the picked point outlives this call and the draw handler
             // reads it.
-            var getpoint = RhinoGet.GetPoint("Select a point", false, out pt);
-            if (getpoint != Result.Success) return getpoint;
+            var result = RhinoGet.GetPoint("Select a point", false, out pt);
+            if (result != Result.Success) return result;
 
-            var cpId = doc.Views.ActiveView.ActiveViewport.Id;
+            var viewportId = doc.Views.ActiveView.ActiveViewport.Id;
 
             camDir = doc.Views.ActiveView.ActiveViewport.CameraDirection;
 
             // The plane is limited to the active viewport and given DisplayOrder -1; 100 by 100
             // sets its drawn size.
-            cpGuid = doc.Objects.AddClippingPlane(new Plane(pt, camDir), 100, 100, new Guid[] { cpId },
+            cpGuid = doc.Objects.AddClippingPlane(new Plane(pt, camDir), 100, 100, new Guid[] { viewportId },
                 new ObjectAttributes
                 {
                     DisplayOrder = -1

@@ -63,8 +63,7 @@ namespace LorsaVio
 
                 try
                 {
-                    var panelType = typeof(UserControl1);
-                    Panels.RegisterPanel(this, panelType, "LORSAVIO", Properties.Resources.valvivellcon);
+                    Panels.RegisterPanel(this, typeof(UserControl1), "LORSAVIO", Properties.Resources.valvivellcon);
                 }
                 catch
                 {
@@ -82,13 +81,7 @@ namespace LorsaVio
 
         private bool checkRhinoVersion()
         {
-            int rhinoMajorVersion = RhinoApp.Version.Major;
-
-            if (rhinoMajorVersion == 8)
-                return true;
-            else
-                return false;
-
+            return RhinoApp.Version.Major == 8;
         }
 
         private void OnIdle(object sender, EventArgs e)
@@ -165,9 +158,9 @@ namespace LorsaVio
 
             if (t.IsCompleted && version != "")
             {
-                var a = new FormVersionControl(version, versionInfo);
-                a.BringToFront();
-                a.Show();
+                var form = new FormVersionControl(version, versionInfo);
+                form.BringToFront();
+                form.Show();
 
             }
 

@@ -16,31 +16,31 @@ namespace LorsaVio
         {
             string versionPC = Properties.Settings.Default.version;
 
-            using (generalEntitiesNC dbM = new generalEntitiesNC())
+            using (generalEntitiesNC db = new generalEntitiesNC())
             {
                 try
                 {
-                    var work = dbM.Version.Where(p => p.Plugin == "clipperProduction").FirstOrDefault();
+                    var latest = db.Version.Where(p => p.Plugin == "clipperProduction").FirstOrDefault();
                     // No matching row means there is nothing to compare, so the check ends
                     // quietly.
-                    if (work == null)
+                    if (latest == null)
                         return;
 
-                    if(work.Number == versionPC)        // current version
+                    if(latest.Number == versionPC)        // current version
                     {
                         csLogger.devLog("LorsaVio is up to date.");
                         return;
                     }
 
                     // A version the user chose to hide is not offered again.
-                    if (Properties.Settings.Default.dontShowVersion == work.Number)
+                    if (Properties.Settings.Default.dontShowVersion == latest.Number)
                         return;
 
                     // The stored notes contain escape sequences that are turned back into real
                     // characters here.
-                    string info = Regex.Unescape(work.Info);
+                    string info = Regex.Unescape(latest.Info);
 
-                    LorsaVioPlugIn.version = work.Number;
+                    LorsaVioPlugIn.version = latest.Number;
                     LorsaVioPlugIn.versionInfo = info;
                 }
                 catch (Exception)
